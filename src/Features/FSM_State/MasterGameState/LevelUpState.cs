@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+
+namespace NORDEVEX.FSM
+{
+    public class LevelUpState : BaseState
+    {
+        private GameStateMachine _expeditionSM;
+        
+        public LevelUpState(GameStateMachine stateMachine) : base(StateID.LevelUp, stateMachine)
+        {
+            _expeditionSM = stateMachine;
+        }
+        
+        public override List<StateID> SwitchableToStates()
+        {
+            List<StateID> swichableList = new List<StateID>
+            {
+                StateID.Normal
+            };
+            
+            return swichableList;
+        }
+
+        public override void Enter()
+        {
+        }
+        
+        public override void Exit()
+        {
+        }
+        
+        public override void UpdateLogic()
+        {
+        }
+    }
+}

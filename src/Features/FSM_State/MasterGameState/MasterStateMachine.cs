@@ -1,0 +1,14 @@
+namespace NORDEVEX.FSM
+{
+    public enum MasterGameState
+    {
+        None,
+        MainMenu, 
+        StartArea,
+        Gameplay
+    }
+    
+    public class MasterGameStateMachine : MiniStateMachine<MasterGameState>
+    {
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+
+namespace NORDEVEX.FSM
+{
+    public class NormalState : BaseState
+    {
+        private GameStateMachine _expeditionSM;
+        public NormalState(GameStateMachine stateMachine) : base(StateID.Normal, stateMachine)
+        {
+            _expeditionSM = stateMachine;
+        }
+
+        public override List<StateID> SwitchableToStates()
+        {
+            List<StateID> swichableList = new List<StateID>
+            {
+                StateID.Pause,
+                StateID.Victory,
+                StateID.GameOver,
+                StateID.StageVictory
+            };
+            
+            return swichableList;
+        }
+
+        public override void UpdateLogic()
+        {
+
+        }
+
+        public override void Enter()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace NORDEVEX.FSM
+{
+    public enum StateID
+    {
+        Normal,
+        Pause,
+        LevelUp,
+        GameOver,
+        Victory,
+        StageVictory,
+        InventoryManagement,
+        ArmoryRoom
+    }
+}
