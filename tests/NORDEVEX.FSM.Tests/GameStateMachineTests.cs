@@ -35,5 +35,68 @@ namespace NORDEVEX.FSM.Tests
             Assert.Equal(StateID.Normal, _machine.CurrentStateID);
             Assert.Equal(new[] { "enter Normal" }, _events);
         }
+
+        [Fact]
+        public void ChangeStateFollowsTheAllowedTable()
+        {
+            _gameObject.SendMessage("Start");
+            _events.Clear();
+
+            Assert.True(_machine.ChangeState(_machine.statePause));
+            Assert.Equal(new[] { "exit Normal->Pause", "enter Pause" }, _events);
+
+            _events.Clear();
+            Assert.False(_machine.ChangeState(_machine.gameoverState));
+            Assert.Empty(_events);
+            Assert.Equal(StateID.Pause, _machine.CurrentStateID);
+        }
+
+        [Fact]
+        public void RefusedChangeWithActionWaitsForTheNextChange()
+        {
+            _gameObject.SendMessage("Start");
+            _machine.ChangeState(_machine.stageVictoryStage);
+            var actions = new List<string>();
+
+            Assert.False(_machine.ChangeState(_machine.victoryState, () => actions.Add("Victory")));
+            Assert.False(_machine.ChangeState(_machine.stateNormal, () => actions.Add("Normal")));
+            Assert.Empty(actions);
+
+            Assert.True(_machine.ChangeState(_machine.inventoryManagementState));
+
+            Assert.Equal(StateID.Normal, _machine.CurrentStateID);
+            Assert.Equal(new[] { "Normal" }, actions);
+        }
+
+        [Fact]
+        public void ForceChangeStatePassesTheAllowedTable()
+        {
+            _gameObject.SendMessage("Start");
+            _events.Clear();
+            Assert.False(_machine.ChangeState(_machine.levelupState));
+
+            _machine.ForceChangeState(_machine.levelupState);
+
+            Assert.Equal(StateID.LevelUp, _machine.CurrentStateID);
+            Assert.Equal(new[] { "exit Normal->LevelUp", "enter LevelUp" }, _events);
+        }
+
+        [Fact]
+        public void OnlyOneMachineIsInstanceUntilItIsDestroyed()
+        {
+            var second = new GameObject();
+            second.AddComponent<GameStateMachine>();
+
+            Assert.True(second == null);
+            Assert.Same(_machine, GameStateMachine.Instance);
+
+            UnityEngine.Object.Destroy(_gameObject);
+            var third = new GameObject();
+            var thirdMachine = third.AddComponent<GameStateMachine>();
+            var instance = GameStateMachine.Instance;
+            UnityEngine.Object.Destroy(third);
+
+            Assert.Same(thirdMachine, instance);
+        }
     }
 }
