@@ -49,6 +49,10 @@ namespace NORDEVEX.FSM.Tests
             Assert.False(_machine.ChangeState(_machine.gameoverState));
             Assert.Empty(_events);
             Assert.Equal(StateID.Pause, _machine.CurrentStateID);
+
+            Assert.True(_machine.ChangeState(_machine.stateNormal));
+            Assert.True(_machine.ChangeState(_machine.levelupState));
+            Assert.Equal(StateID.LevelUp, _machine.CurrentStateID);
         }
 
         [Fact]
@@ -73,12 +77,12 @@ namespace NORDEVEX.FSM.Tests
         {
             _gameObject.SendMessage("Start");
             _events.Clear();
-            Assert.False(_machine.ChangeState(_machine.levelupState));
+            Assert.False(_machine.ChangeState(_machine.inventoryManagementState));
 
-            _machine.ForceChangeState(_machine.levelupState);
+            _machine.ForceChangeState(_machine.inventoryManagementState);
 
-            Assert.Equal(StateID.LevelUp, _machine.CurrentStateID);
-            Assert.Equal(new[] { "exit Normal->LevelUp", "enter LevelUp" }, _events);
+            Assert.Equal(StateID.InventoryManagement, _machine.CurrentStateID);
+            Assert.Equal(new[] { "exit Normal->InventoryManagement", "enter InventoryManagement" }, _events);
         }
 
         [Fact]

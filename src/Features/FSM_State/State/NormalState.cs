@@ -15,6 +15,7 @@ namespace NORDEVEX.FSM
             List<StateID> swichableList = new List<StateID>
             {
                 StateID.Pause,
+                StateID.LevelUp,
                 StateID.Victory,
                 StateID.GameOver,
                 StateID.StageVictory
