@@ -14,12 +14,10 @@ namespace NORDEVEX.FSM
         
         public override List<StateID> SwitchableToStates()
         {
-            List<StateID> swichableList = new List<StateID>
+            return new List<StateID>
             {
                 StateID.InventoryManagement
             };
-            
-            return swichableList;
         }
         
         public override void UpdateLogic()

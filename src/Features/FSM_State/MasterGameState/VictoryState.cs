@@ -13,11 +13,9 @@ namespace NORDEVEX.FSM
         
         public override List<StateID> SwitchableToStates()
         {
-            List<StateID> swichableList = new List<StateID>
+            return new List<StateID>
             {
             };
-            
-            return swichableList;
         }
 
         public override void UpdateLogic()

@@ -12,7 +12,7 @@ namespace NORDEVEX.FSM
 
         public override List<StateID> SwitchableToStates()
         {
-            List<StateID> swichableList = new List<StateID>
+            return new List<StateID>
             {
                 StateID.Pause,
                 StateID.LevelUp,
@@ -20,8 +20,6 @@ namespace NORDEVEX.FSM
                 StateID.GameOver,
                 StateID.StageVictory
             };
-            
-            return swichableList;
         }
 
         public override void UpdateLogic()

@@ -17,12 +17,10 @@ namespace NORDEVEX.FSM
 
         public override List<StateID> SwitchableToStates()
         {
-            List<StateID> swichableList = new List<StateID>
+            return new List<StateID>
             {
                 StateID.Normal
             };
-            
-            return swichableList;
         }
 
         public override void Enter()
